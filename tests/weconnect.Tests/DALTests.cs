@@ -91,4 +91,18 @@ public class DALTests
         Assert.Equal(new[] { "cy" }, Names(new userDAL().following(1)));
     }
 
+    [Fact]
+    public void AdminLogsInListsAndDeletesUsers()
+    {
+        dc.connectadmins.Add(new connectadmin { uname = "root", pwd = "admin" });
+        dc.connectusers.Add(User("ann"));
+        dc.connectusers.Add(User("bob"));
+        dc.SaveChanges();
+        var dal = new adminDAL();
+        Assert.True(dal.verify(new connectadmin { uname = "root", pwd = "admin" }));
+        Assert.False(dal.verify(new connectadmin { uname = "root", pwd = "nope" }));
+        Assert.Equal(new[] { "ann", "bob" }, Names(dal.showAll()));
+        dal.delete(dal.showAll()[0].Id);
+        Assert.Equal(new[] { "bob" }, Names(new adminDAL().showAll()));
+    }
 }
