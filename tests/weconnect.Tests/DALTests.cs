@@ -97,6 +97,8 @@ public class DALTests
         dc.connectadmins.Add(new connectadmin { uname = "root", pwd = "admin" });
         dc.connectusers.Add(User("ann"));
         dc.connectusers.Add(User("bob"));
+        dc.followings.Add(new following { uid = 2, fid = 1 });
+        dc.followers.Add(new follower { uid = 2, fid = 1 });
         dc.SaveChanges();
         var dal = new adminDAL();
         Assert.True(dal.verify(new connectadmin { uname = "root", pwd = "admin" }));
@@ -104,5 +106,6 @@ public class DALTests
         Assert.Equal(new[] { "ann", "bob" }, Names(dal.showAll()));
         dal.delete(dal.showAll()[0].Id);
         Assert.Equal(new[] { "bob" }, Names(new adminDAL().showAll()));
+        Assert.Empty(new userDAL().following(2).Concat(new userDAL().followers(2)));
     }
 }

@@ -26,6 +26,8 @@ namespace weconnect.Models
         {
             var q = dc.connectusers.First(x => x.Id == fid);
             dc.connectusers.Remove(q);
+            dc.followings.RemoveRange(dc.followings.Where(x => x.fid == fid));
+            dc.followers.RemoveRange(dc.followers.Where(x => x.fid == fid));
             dc.SaveChanges();
         }
     }
