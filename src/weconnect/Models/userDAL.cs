@@ -69,13 +69,13 @@ namespace weconnect.Models
                                 join f in dc.followings on u.Id equals f.uid
                                 where f.uid == id 
                                 select f;
-            List<connectuser> l2 = new List<connectuser>();
+            List<connectuser> users = new List<connectuser>();
             
             foreach (var f in followinglist)
             {
-                l2.Add(dc.connectusers.First(x => x.Id == f.fid));
+                users.Add(dc.connectusers.First(x => x.Id == f.fid));
             }
-            return l2;
+            return users;
         }
 
         public void unfollow(int uid, int fid)
@@ -95,24 +95,24 @@ namespace weconnect.Models
                                where f.uid == id
                                select f;
 
-            List<connectuser> l2 = new List<connectuser>();
+            List<connectuser> users = new List<connectuser>();
 
             foreach (var f in followerlist)
             {
-                l2.Add(dc.connectusers.First(x => x.Id == f.fid));
+                users.Add(dc.connectusers.First(x => x.Id == f.fid));
             }
-            return l2;
+            return users;
         }
 
         public string returnHint(int id)
         {
             var q = dc.connectusers.Where(x => x.Id == id);
-            string l = null;
+            string hint = null;
             foreach(var child in q)
             {
-                l = child.picture;
+                hint = child.picture;
             }
-            return l;
+            return hint;
        }
 
         public bool checkUserName(connectuser obj)
@@ -127,14 +127,14 @@ namespace weconnect.Models
 
         public List<express> getAllPosts(int id)
         {
-            List<express> l = new List<express>();
+            List<express> posts = new List<express>();
             var q = dc.expresses.Where(x => x.uid == id);
             foreach (var child in q)
             {
-                l.Add(child);
+                posts.Add(child);
             }
 
-            return l;
+            return posts;
         }
 
         public string searchName(connectuser obj)
